@@ -28,7 +28,7 @@ namespace IxviMex.Excel.Common
             List.Add(new RegExRef(4, @"\d{3}-?\d{6}-?\d"));
             // Pattern 5 accepts a two- or four-digit year, then month and day separated by
             // slashes.
-            List.Add(new RegExRef(5, @"((\d{2})|(\d{4}))\/((0?\d)|(1[12]))\/((1\d)|(2\d)|(3[0|1])|(0?\d))"));
+            List.Add(new RegExRef(5, @"((\d{2})|(\d{4}))\/((0?\d)|(1[012]))\/((1\d)|(2\d)|(3[0|1])|(0?\d))"));
         }
         public RegExRef(byte id, string pattern)
         {

@@ -170,7 +170,7 @@ namespace IxviMex.Excel.Common
                 int year = Convert.ToInt32(persianDate.Split('/')[0]);
                 // A two-digit year gets the current century added, e.g. 02 becomes 1402 while the
                 // current year is 1403.
-                if (year.ToString().Length == 2)
+                if (persianDate.Split('/')[0].Length == 2)
                 {
                     year += persianCalendar.GetYear(DateTime.Now) / 100 * 100;
                 }
