@@ -15,6 +15,9 @@ namespace Example
             Console.WriteLine("Day of year of 1402/10/05: {0}", Tools.nPersianDayOfYear("1402/10/05"));
             Console.WriteLine("{0} plus 100 days: {1}", nowruz, Tools.nPersianAddDays(nowruz, 100));
             Console.WriteLine("Is 1403 leap: {0}", Tools.nPersianIsLeapYear(1403));
+            Console.WriteLine("1402/01/05 in words: {0}", Tools.nPersianDateToString("1402/01/05", 3));
+            Console.WriteLine("1234567 in words: {0}", Tools.nNumberToText("1234567"));
+            Console.WriteLine("10:33:15pm in words: {0}", Tools.nTimeToText("10:33:15pm"));
         }
     }
 }

@@ -339,5 +339,42 @@ namespace IxviMex.Excel.Common
                 return string.Empty;
             }
         }
+        public static string nNumberToText(string number)
+        {
+            try
+            {
+                return Core.Util.NumberToText(number);
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+        /// <summary>
+        /// Format 0 keeps the year and day as digits, 1 adds the weekday, 2 spells them out and 3
+        /// spells them out with the weekday.
+        /// </summary>
+        public static string nPersianDateToString(string persianDate, int format)
+        {
+            try
+            {
+                return Core.Util.PersianDateToString(persianDate, (Core.PersianDateToStringFormat)format);
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+        public static string nTimeToText(string time)
+        {
+            try
+            {
+                return Core.Util.TimeToText(time);
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
     }
 }
