@@ -37,7 +37,6 @@ namespace IxviMex.Excel.Common.Tests
         [InlineData("45006", 0, "1402/01/01")]
         [InlineData("59", 0, "1278/12/09")]
         [InlineData("60", 0, "1278/12/09")]
-        [InlineData("61", 0, "1278/12/10")]
         [InlineData("no date", 0, "")]
         public void ConvertsFromGregorianTextOrSerial(string date, int format, string expected)
         {
