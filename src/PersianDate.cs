@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 namespace IxviMex.Excel.Common
 {
     /// <summary>
@@ -53,8 +54,8 @@ namespace IxviMex.Excel.Common
                 {
                     return 30;
                 }
-                // Month 12 always reports 29, even in a leap year.
-                return 29;
+                // Month 12 has 30 days in a leap year and 29 otherwise.
+                return new PersianCalendar().IsLeapYear(Year) ? (byte)30 : (byte)29;
             }
         }
     }

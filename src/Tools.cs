@@ -61,8 +61,8 @@ namespace IxviMex.Excel.Common
             }
         }
         /// <summary>
-        /// Input with a slash is read as a date string; otherwise it is taken as a spreadsheet
-        /// serial number.
+        /// Input with a slash is read as a date string, in the culture's order unless format is 1
+        /// (month first) or 2 (day first); otherwise it is taken as a spreadsheet serial number.
         /// </summary>
         public static string nPersianConvertFromGregorian(string date, int format)
         {
@@ -72,6 +72,12 @@ namespace IxviMex.Excel.Common
                 {
                     try
                     {
+                        // Format 1 (month first) and 2 (day first) name the order, so the parts
+                        // are read below and not by the culture.
+                        if (format == 1 || format == 2)
+                        {
+                            throw new FormatException();
+                        }
                         return Convert.ToDateTime(date).ToPersianDate().ToString();
                     }
                     catch (Exception)

@@ -10,6 +10,7 @@ namespace IxviMex.Excel.Common.Tests
         [InlineData("115", "صد و پانزده")]
         [InlineData("1000005", "یک میلیون و پنج")]
         [InlineData("12.05", "دوازده ممیز پنج صدم")]
+        [InlineData("0", "صفر")]
         [InlineData("1.123456789012", "")]
         [InlineData("-5", "")]
         public void SpellsNumbers(string number, string expected)

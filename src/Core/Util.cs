@@ -65,6 +65,12 @@ namespace IxviMex.Excel.Common.Core
                 }
             }
 
+            // Zero has only an empty unit group, so its word is set here.
+            if (number == 0)
+            {
+                final = "صفر";
+            }
+
             if (isDecimal)
             {
                 // The fraction is read as a whole number and named by its digit count. For
