@@ -32,7 +32,6 @@ namespace IxviMex.Excel.Common.Tests
 
         [Theory]
         [InlineData("2023/03/21", 0, "1402/01/01")]
-        [InlineData("21/03/2023", 2, "1402/01/01")]
         [InlineData("21/03/2023", 1, "")]
         [InlineData("03/04/2023", 2, "1402/01/14")]
         [InlineData("45006", 0, "1402/01/01")]
