@@ -143,8 +143,7 @@ namespace IxviMex.Excel.Common
             try
             {
                 PersianCalendar persianCalendar = new PersianCalendar();
-                int days = persianCalendar.GetDaysInMonth(year, month);
-                return days.ToString();
+                return persianCalendar.GetDaysInMonth(year, month).ToString();
             }
             catch (Exception)
             {
@@ -156,8 +155,7 @@ namespace IxviMex.Excel.Common
             try
             {
                 PersianCalendar persianCalendar = new PersianCalendar();
-                int days = persianCalendar.GetDaysInYear(year);
-                return days.ToString();
+                return persianCalendar.GetDaysInYear(year).ToString();
             }
             catch (Exception)
             {
@@ -221,8 +219,7 @@ namespace IxviMex.Excel.Common
                 DateTime date = persianDate.ToDateTimeFromPersianDate().Value;
                 // A missing match makes FirstOrDefault return null, which throws and yields an
                 // empty string.
-                int dayNumber = Core.Types.PersianDayNamePack.List.Where(a => a.GregorianDayNumber == Convert.ToInt32(date.DayOfWeek)).FirstOrDefault().PersianDayNumber;
-                return dayNumber.ToString();
+                return Core.Types.PersianDayNamePack.List.Where(a => a.GregorianDayNumber == Convert.ToInt32(date.DayOfWeek)).FirstOrDefault().PersianDayNumber.ToString();
             }
             catch (Exception)
             {
